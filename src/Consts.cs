@@ -1,5 +1,3 @@
-using Resto.Front.Api.Data.Common;
-
 namespace Plugin.Extension
 {
     public static class Consts
