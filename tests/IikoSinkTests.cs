@@ -42,6 +42,8 @@ namespace Plugin.Extension.Tests
         [Theory]
         [InlineData(LogEventLevel.Error, false, "Error Shift close failed")]
         [InlineData(LogEventLevel.Error, true, "Error Shift close failed with disk full")]
+        [InlineData(LogEventLevel.Fatal, false, "Error Shift close failed")]
+        [InlineData(LogEventLevel.Fatal, true, "Error Shift close failed with disk full")]
         public void ErrorReachesErrorWithItsException(LogEventLevel level, bool withException, string expected)
         {
             var exception = withException ? new InvalidOperationException("disk full") : null;

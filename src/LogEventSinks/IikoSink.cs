@@ -21,20 +21,19 @@ namespace Plugin.Extension.LogEventSinks
             var message = logEvent.RenderMessage(_formatProvider);
             // Errors that carry an exception go first so the host log keeps the exception
             // alongside the message.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
                 return;
             }
 
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
                 return;
             }
 
-            // Only Information maps to info; Verbose, Debug, Warning and Fatal all fall through to
-            // Warn, so Fatal is never logged as an error.
+            // Only Information maps to info; Verbose, Debug and Warning fall through to Warn.
             if (logEvent.Level == LogEventLevel.Information)
             {
                 PluginContext.Log.Info(message);
